@@ -54,6 +54,7 @@ namespace FenveZa.AlneVia.IOControl
             resources.ApplyResources(this.Digital, "Digital");
             this.Digital.Name = "Digital";
             this.Digital.UseVisualStyleBackColor = true;
+            this.Resize += new System.EventHandler(this.GradientTabControl_Resize);
             this.tab_control.ResumeLayout(false);
             this.ResumeLayout(false);
         }

@@ -65,7 +65,7 @@ namespace FenveZa.AlneVia.IOControl
                 labelValue.Visible = true;
                 axLed1.Visible = false;
             }
-            if (mTerminal.mInOutParam.InputType == TerminalInOutType.Input)
+            if (mTerminal.mInOutParam.InputType == TerminalInputType.Input)
             {
                 pictureBoxInOut.Image = Resources.inputImage;
                 if ((mTerminal.mInOutParam.Menu != 0) && (mTerminal.mInOutParam.Parameter != 0))
