@@ -19,15 +19,8 @@ namespace FenveZa.AlneVia.IOControl.Example
         public static void Main(string[] args)
         {
             CTIODisplayControl view = new CTIODisplayControl();
-            view.Dock = DockStyle.Fill;
             DriveStandIn drive = Load(args[0], view);
-            Form form = new Form();
-            form.Text = view.Title;
-            form.ClientSize = view.Size;
-            form.Controls.Add(view);
-            view.Initialise(new ApplicationStandIn(), drive, true);
-            view.GoOnline();
-
+            Form form = CreateWindow(view, drive);
             Thread reader = new Thread(() =>
             {
                 string line;
@@ -40,6 +33,21 @@ namespace FenveZa.AlneVia.IOControl.Example
             reader.IsBackground = true;
             form.Shown += (sender, e) => reader.Start();
             Application.Run(form);
+        }
+
+        /// <summary>
+        /// Puts the view in a window titled with its title, initialises it on the drive and brings it online.
+        /// </summary>
+        public static Form CreateWindow(CTIODisplayControl view, DriveStandIn drive)
+        {
+            Form form = new Form();
+            form.Text = view.Title;
+            form.ClientSize = view.Size;
+            view.Dock = DockStyle.Fill;
+            form.Controls.Add(view);
+            view.Initialise(new ApplicationStandIn(), drive, true);
+            view.GoOnline();
+            return form;
         }
 
         /// <summary>
