@@ -73,7 +73,6 @@ namespace FenveZa.AlneVia.IOControl.Example
         /// </summary>
         public static void Run(string command, CTIODisplayControl view, DriveStandIn drive)
         {
-            string[] parts = command.Split('=');
             switch (command)
             {
                 case "offline":
@@ -88,6 +87,7 @@ namespace FenveZa.AlneVia.IOControl.Example
                     view.OnRefreshParameters();
                     break;
                 default:
+                    string[] parts = command.Split('=');
                     double value;
                     if (parts.Length == 2 && double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out value))
                     {

@@ -200,7 +200,7 @@ namespace FenveZa.AlneVia.IOControl.Tests
             foreach (int menu in new[] { 9, 10, 11, 12, 17, 18, 19, 20, 21 })
             {
                 this.drive.WriteParameter("1.01", menu + 0.01);
-                Assert.Equal(menu < 10 || menu == 12 || menu == 17 || menu > 20, button.Visible);
+                Assert.Equal(!new[] { 10, 11, 18, 19, 20 }.Contains(menu), button.Visible);
             }
         }
 
