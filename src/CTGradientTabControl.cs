@@ -34,7 +34,7 @@ namespace FenveZa.AlneVia.IOControl
 
         /// <summary>
         /// Paints a gradient into a fresh bitmap for each page and sets it as that page's stretched
-        /// background, so no drawing happens on the pages themselves.
+        /// background, so no drawing happens on the pages themselves. The bitmap it replaces is disposed.
         /// </summary>
         private void RepaintControls()
         {
@@ -60,7 +60,10 @@ namespace FenveZa.AlneVia.IOControl
                 g.Dispose();
                 gb.Dispose();
 
+                Image oldCanvas = page.BackgroundImage;
                 page.BackgroundImage = canvas;
+                if (oldCanvas != null)
+                    oldCanvas.Dispose();
 
                 page.BackgroundImageLayout = ImageLayout.Stretch;
 

@@ -76,6 +76,7 @@ namespace FenveZa.AlneVia.IOControl
             else
             {
                 pictureBoxInOut.Image = Resources.outputImage;
+                toolTipParamDetails.SetToolTip(pictureBoxInOut, null);
             }
             // Takes the first space-separated token, so "A1 Speed" shows "A1". A description
             // without spaces shows whole.

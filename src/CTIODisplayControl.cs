@@ -684,26 +684,36 @@ namespace FenveZa.AlneVia.IOControl
                     tempTerminal.mDestinationParam.Parameter = extractedParam;
                     tempTerminal.mDestinationParam.Value = 0;
 
-                    //// Value of  terminal parameter.
-                    AlneViaInterop.ParameterData Data = new AlneViaInterop.ParameterData(extractedMenu, extractedParam);
-                    this.mDrive.ReadParameter(ref Data);
-                    tempTerminal.mDestinationParam.Value = Data.Value;
-
-                    //// Description of TerminalParameter.
-                    AlneViaInterop.ParameterInfo pInfo = new AlneViaInterop.ParameterInfo(extractedMenu, extractedParam);
-                    this.mDrive.GetParameterInfo(ref pInfo);
-                    tempTerminal.mDestinationParam.Description = pInfo.Caption;
-
-                    if (pInfo.MinValue == 0 && pInfo.MaxValue == 1)
+                    // As at startup, a routing of 0 leaves the destination unconfigured: it is not
+                    // read, described or looped.
+                    if (extractedMenu != 0 && extractedParam != 0)
                     {
-                        tempTerminal.mDestinationParam.BitParam = true;
+                        //// Value of  terminal parameter.
+                        AlneViaInterop.ParameterData Data = new AlneViaInterop.ParameterData(extractedMenu, extractedParam);
+                        this.mDrive.ReadParameter(ref Data);
+                        tempTerminal.mDestinationParam.Value = Data.Value;
+
+                        //// Description of TerminalParameter.
+                        AlneViaInterop.ParameterInfo pInfo = new AlneViaInterop.ParameterInfo(extractedMenu, extractedParam);
+                        this.mDrive.GetParameterInfo(ref pInfo);
+                        tempTerminal.mDestinationParam.Description = pInfo.Caption;
+
+                        if (pInfo.MinValue == 0 && pInfo.MaxValue == 1)
+                        {
+                            tempTerminal.mDestinationParam.BitParam = true;
+                        }
+                        else
+                        {
+                            tempTerminal.mDestinationParam.BitParam = false;
+                        }
+
+                        this.mDrive.AddParameterToLoop(0, extractedMenu, extractedParam);
                     }
                     else
                     {
+                        tempTerminal.mDestinationParam.Description = Properties.Resources.Unconfigured;
                         tempTerminal.mDestinationParam.BitParam = false;
                     }
-
-                    this.mDrive.AddParameterToLoop(0, extractedMenu, extractedParam);
 
                     //// Update display.
                     tempTerminal.Display.UpdateControl();

@@ -74,6 +74,10 @@ namespace FenveZa.AlneVia.IOControl.Tests
             Assert.Equal("Preset Reference 1", Child<Label>(rerouted, "labelOutDescription").Text);
             Assert.Equal("120", Child<TextBox>(rerouted, "labelValue").Text);
             Assert.False(Child<AxLEDLib.AxLed>(rerouted, "axLed1").Visible);
+
+            this.drive.WriteParameter("8.24", 0);
+            Assert.Equal("Unconfigured", Child<Label>(rerouted, "labelOutDescription").Text);
+            Assert.DoesNotContain("0.00", this.drive.Loop);
         }
 
         [Fact]
@@ -86,6 +90,11 @@ namespace FenveZa.AlneVia.IOControl.Tests
             this.drive.WriteParameter("7.01", 77);
 
             Assert.Equal(TerminalInputType.Input, TerminalOf(this.Tile("T25")).mInOutParam.InputType);
+            ToolTip tips = (ToolTip)typeof(CTIODetailedItem).GetField("toolTipParamDetails", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.Tile("T25"));
+            PictureBox inOut = Child<PictureBox>(this.Tile("T25"), "pictureBoxInOut");
+            Assert.Equal("Input Switch:8.32", tips.GetToolTip(inOut));
+            this.drive.WriteParameter("8.32", 1);
+            Assert.Equal(string.Empty, tips.GetToolTip(inOut));
             Assert.False(Child<Label>(this.Tile("T24"), "labelInverted").Visible);
             Assert.Equal("T5 Analog Input 1 Mode:MVolt", Child<Label>(this.Tile("T5"), "labelTerminalName").Text);
             Assert.Equal("77", Child<TextBox>(this.Tile("T5"), "textboxRawValue").Text);
@@ -151,9 +160,11 @@ namespace FenveZa.AlneVia.IOControl.Tests
             Assert.Equal(Color.Red.ToArgb(), gradient.GetPixel(0, 0).ToArgb());
             Assert.True(gradient.GetPixel(page.Width - 1, page.Height - 1).B > 240);
 
+            Size before = gradient.Size;
             this.form.ClientSize = new Size(this.form.ClientSize.Width + 100, this.form.ClientSize.Height + 50);
             Assert.Equal(page.Size, page.BackgroundImage.Size);
-            Assert.NotEqual(gradient.Size, page.BackgroundImage.Size);
+            Assert.NotEqual(before, page.BackgroundImage.Size);
+            Assert.Throws<ArgumentException>(() => gradient.Size);
         }
 
         [Fact]
