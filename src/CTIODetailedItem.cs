@@ -23,13 +23,8 @@ namespace FenveZa.AlneVia.IOControl
 
         public void UpdateControl()
         {
-            string compareSourceText = Resources.CompareSource;
-            string compareDestinationText = Resources.CompareDestination;
-            string description = mTerminal.Description;
-            string str1 = description.Replace(compareSourceText, "");
-            string str2 = str1.Replace(compareDestinationText, "");
             // TrimEnd removes every trailing slash left once both compare texts are stripped.
-            labelTerminalName.Text = str2.TrimEnd('/');
+            labelTerminalName.Text = mTerminal.Description.Replace(Resources.CompareSource, "").Replace(Resources.CompareDestination, "").TrimEnd('/');
             // Re-evaluated on every update. The item is disabled only when both destination menu
             // and parameter are 0.
             DisableControl((mTerminal.mDestinationParam.Menu == 0) && (mTerminal.mDestinationParam.Parameter == 0));
@@ -40,10 +35,9 @@ namespace FenveZa.AlneVia.IOControl
             if (mTerminal.mDestinationParam.BitParam)
             {
                 labelValue.Visible = false;
-                double num = 0.0;
                 // The LED is off only for a value of exactly 0.0. Any other value, negative
                 // included, lights it.
-                axLed1.CtlState = (short)(mTerminal.mDestinationParam.Value == num ? 0 : 1);
+                axLed1.CtlState = (short)(mTerminal.mDestinationParam.Value == 0 ? 0 : 1);
                 axLed1.Visible = true;
                 labelInverted.Visible = mTerminal.mInvertParam.Inverted;
                 textboxRawValue.Visible = false;
@@ -80,12 +74,11 @@ namespace FenveZa.AlneVia.IOControl
             }
             // Takes the first space-separated token, so "A1 Speed" shows "A1". A description
             // without spaces shows whole.
-            string[] strArray = this.mTerminal.Description.Split(new char[] { ' ' });
-            this.labelTerminalText.Text = strArray[0];
-            int num2 = this.mTerminal.mDestinationParam.Menu;
-            // Menus 10, 11, 18 (0x12), 19 (0x13) and 20 get no logic diagram button. Every other
+            this.labelTerminalText.Text = this.mTerminal.Description.Split(' ')[0];
+            int destinationMenu = this.mTerminal.mDestinationParam.Menu;
+            // Menus 10, 11, 18, 19 and 20 get no logic diagram button. Every other
             // menu, including 0, shows it.
-            if (((((num2 == 10) || (num2 == 11)) || (num2 == 0x12)) || (num2 == 0x13)) || (num2 == 20))
+            if (destinationMenu == 10 || destinationMenu == 11 || destinationMenu == 18 || destinationMenu == 19 || destinationMenu == 20)
             {
                 this.buttonLogicDiagram.Visible = false;
             }
