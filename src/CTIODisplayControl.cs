@@ -253,9 +253,8 @@ namespace FenveZa.AlneVia.IOControl
             string[] strSplit = null;
 
             string[] navSplit;
-            decimal blockrouted, ioBlockParameter;
+            decimal routing, linkedParameter;
             int extractParam = 0, extractMenu = 0;
-            decimal decOutput;
 
             switch (extraction)
             {
@@ -284,25 +283,21 @@ namespace FenveZa.AlneVia.IOControl
             foreach (string s in strSplit)
             {
                 navSplit = s.Split(':');
-                ioBlockParameter = Convert.ToDecimal(navSplit[1]);
-                blockrouted = Convert.ToDecimal(navSplit[0]);
+                linkedParameter = Convert.ToDecimal(navSplit[1]);
+                routing = Convert.ToDecimal(navSplit[0]);
 
-                extractParam = 0;
-                extractMenu = 0;
-
-                extractParam = (int)decimal.Remainder(blockrouted, 100);
+                extractParam = (int)decimal.Remainder(routing, 100);
                 // The cast truncates, so 805 / 100 = 8.05 gives menu 8 and the remainder gives
                 // parameter 5.
-                extractMenu = (int)decimal.Divide(blockrouted, 100);
+                extractMenu = (int)decimal.Divide(routing, 100);
 
                 if (menu == extractMenu && param == extractParam)
                 {
-                    decOutput = ioBlockParameter;
-                    return decOutput;
+                    return linkedParameter;
                 }
             }
 
-            return new decimal(0);
+            return 0;
         }
 
         /// <summary>
@@ -323,10 +318,10 @@ namespace FenveZa.AlneVia.IOControl
             TerminalType type = TerminalType.None;
 
             // strings to bring the required data form original splitted data.
-            decimal blockrouted, blockrouting, fan, balanced, ioBlockRouting;
+            decimal invertRouting, preProcessRouting, switchRouting, modeRouting, ioBlockRouting;
 
-            fan = 0;
-            balanced = 0;
+            switchRouting = 0;
+            modeRouting = 0;
 
             foreach (string s in strSplit)
             {
@@ -426,14 +421,14 @@ namespace FenveZa.AlneVia.IOControl
                 }
 
                 //// Switch Param.
-                fan = GetStringData(menu, param, DataExtractionMode.SwitchParam);
+                switchRouting = GetStringData(menu, param, DataExtractionMode.SwitchParam);
 
                 // A result of 0 from GetStringData means no switch parameter is listed for this
                 // terminal.
-                if (fan != 0)
+                if (switchRouting != 0)
                 {
-                    extractedParam = (int)decimal.Remainder(fan, 100);
-                    extractedMenu = (int)decimal.Divide(fan, 100);
+                    extractedParam = (int)decimal.Remainder(switchRouting, 100);
+                    extractedMenu = (int)decimal.Divide(switchRouting, 100);
 
                     // This replaces the whole switch struct, so the Output type set from the
                     // caption above survives only when no switch parameter is listed for this
@@ -447,12 +442,12 @@ namespace FenveZa.AlneVia.IOControl
                 }
 
                 //// Mode Param.
-                balanced = GetStringData(menu, param, DataExtractionMode.ModeParam);
+                modeRouting = GetStringData(menu, param, DataExtractionMode.ModeParam);
 
-                if (balanced != 0)
+                if (modeRouting != 0)
                 {
-                    extractedParam = (int)decimal.Remainder(balanced, 100);
-                    extractedMenu = (int)decimal.Divide(balanced, 100);
+                    extractedParam = (int)decimal.Remainder(modeRouting, 100);
+                    extractedMenu = (int)decimal.Divide(modeRouting, 100);
 
                     terminal.mIOModeParam = new Terminal.IOModeParam(extractedMenu, extractedParam);
                     Data = new AlneViaInterop.ParameterData(extractedMenu, extractedParam);
@@ -468,12 +463,12 @@ namespace FenveZa.AlneVia.IOControl
                 }
 
                 //// Pre-Process
-                blockrouting = GetStringData(menu, param, DataExtractionMode.PreProcess);
+                preProcessRouting = GetStringData(menu, param, DataExtractionMode.PreProcess);
 
-                if (blockrouting != 0)
+                if (preProcessRouting != 0)
                 {
-                    extractedParam = (int)decimal.Remainder(blockrouting, 100);
-                    extractedMenu = (int)decimal.Divide(blockrouting, 100);
+                    extractedParam = (int)decimal.Remainder(preProcessRouting, 100);
+                    extractedMenu = (int)decimal.Divide(preProcessRouting, 100);
                     Data = new AlneViaInterop.ParameterData(extractedMenu, extractedParam);
                     this.mDrive.ReadParameter(ref Data);
                     // The pre-process value is stored as read, without conversion.
@@ -481,12 +476,12 @@ namespace FenveZa.AlneVia.IOControl
                 }
 
                 //// Invert Param.
-                blockrouted = GetStringData(menu, param, DataExtractionMode.InvertParam);
+                invertRouting = GetStringData(menu, param, DataExtractionMode.InvertParam);
 
-                if (blockrouted != 0)
+                if (invertRouting != 0)
                 {
-                    extractedParam = (int)decimal.Remainder(blockrouted, 100);
-                    extractedMenu = (int)decimal.Divide(blockrouted, 100);
+                    extractedParam = (int)decimal.Remainder(invertRouting, 100);
+                    extractedMenu = (int)decimal.Divide(invertRouting, 100);
 
                     Data = new AlneViaInterop.ParameterData(extractedMenu, extractedParam);
                     this.mDrive.ReadParameter(ref Data);
@@ -526,9 +521,7 @@ namespace FenveZa.AlneVia.IOControl
             lab.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
             // A new bold font is created for each heading label.
-            System.Drawing.Font font = 
-            new System.Drawing.Font(System.Drawing.SystemFonts.DialogFont.Name, this.mDetailedItemFontSize, System.Drawing.FontStyle.Bold);
-            lab.Font = font;
+            lab.Font = new System.Drawing.Font(System.Drawing.SystemFonts.DialogFont.Name, this.mDetailedItemFontSize, System.Drawing.FontStyle.Bold);
 
             // This throwaway terminal is created only to read the width of a terminal display, so
             // the heading matches the terminal tiles.
@@ -739,7 +732,7 @@ namespace FenveZa.AlneVia.IOControl
                 else if (tempTerminal.mInvertParam.Menu == Menu && tempTerminal.mInvertParam.Parameter == Parameter)
                 {
                     //// Invert Param.
-                    tempTerminal.mInvertParam.Inverted = Value == 0 ? false : true;
+                    tempTerminal.mInvertParam.Inverted = Value != 0;
                     tempTerminal.Display.UpdateControl();
                 }
                 else if (tempTerminal.mPreProcess.Menu == Menu && tempTerminal.mPreProcess.Parameter == Parameter)
